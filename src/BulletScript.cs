@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class BulletScript : MonoBehaviour
+{
+    private int counterDeath = 0;
+    public void setDirection(Vector3 tmpDir)
+    {
+        transform.Translate(Vector3.up * 0.5f, Space.World);
+        this.transform.LookAt(tmpDir);
+    }
+    void Update()
+    {
+        transform.Translate(Vector3.forward * Time.deltaTime * 15);
+        // time to die
+        counterDeath++;
+        if (counterDeath >= 50)
+        {
+            Destroy(this.gameObject);
+        }
+    }
+}
