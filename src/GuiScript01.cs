@@ -4,7 +4,7 @@ public class GuiScript01 : MonoBehaviour
 {
 	
 	//GUI variables
-	int mouseOverGui = 0;
+	public static int mouseOverGui = 0;
 	//1 = Exit Game
 	int mouseX = 0;//mouse position
 	int mouseY = 0;//mouse position

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class NewKongLoader {
+public class NewKongLoader : MonoBehaviour {
 
     private bool isKongregate = false;
 
