@@ -468,6 +468,7 @@ namespace UnityEngine
         public static void runFrame()
         {
             GUI.drawn.Clear();
+            GUI.color = Color.white;
             MonoBehaviour[] tmpBehaviours = behaviours.ToArray();
             for (int i = 0; i < messageNames.Length; i++)
             {
