@@ -86,7 +86,7 @@ public class Host
         {
             foreach (GameObject tmpObject in Engine.objects)
             {
-                if (tmpObject.activeSelf && (tmpWords.Length == 1 || tmpObject.name == tmpLine.Substring(8).Trim()))
+                if (tmpObject.activeSelf && (tmpWords.Length == 1 || tmpObject.name == string.Join(" ", tmpWords, 1, tmpWords.Length - 1)))
                 {
                     Vector3 tmpPosition = tmpObject.transform.position;
                     tmpOut += string.Format(CultureInfo.InvariantCulture, "{0} ({1:0.##}, {2:0.##}, {3:0.##})\n", tmpObject.name, tmpPosition.x, tmpPosition.y, tmpPosition.z);

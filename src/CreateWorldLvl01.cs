@@ -126,8 +126,9 @@ public class CreateWorldLvl01 : MonoBehaviour
         }
         if (GameVariables.sellSelectedTower)
         {
-            GameVariables.gold += buildings[selectedX, selectedY].GetComponent<TowerScript>().getSellValue();
-            buildings[selectedX, selectedY].GetComponent<TowerScript>().removeTower();
+            TowerScript tmpTower = buildings[selectedX, selectedY].GetComponent<TowerScript>();
+            GameVariables.gold += tmpTower.getSellValue();
+            tmpTower.removeTower();
             buildings[selectedX, selectedY] = null;
             GameVariables.towerIsSelected = false;
             GameVariables.guiState = 0;
