@@ -90,8 +90,9 @@ public class GuiScript01 : MonoBehaviour
 		mouseY = (int)(Screen.height - Input.mousePosition.y);
 		
 			//close popup if person presses "Esc"-key
-			if(Input.GetKeyDown("escape") == true)
+			if(Input.GetKeyDown("escape") == true && GameVariables.guiState != 9)
 			{
+				GameVariables.isPaused = false;
 				GameVariables.buildNr = 0;
 				GameVariables.hideBuilders = true;
 				GameVariables.hideRange = true;
@@ -1189,9 +1190,9 @@ public class GuiScript01 : MonoBehaviour
 						GameVariables.guiState = 3;//got to save menu
 					}
 				}
-				else if(mouseOverGui == 8 )
+				else if(mouseOverGui == 8  && GameVariables.towerUnlocked01 == true)
 				{
-					int tmpTowerCosts = (int)(10-10*(float)(0.01 * GameVariables.buffValue01));
+					int tmpTowerCosts = (int)(50-50*(float)(0.01 * GameVariables.buffValue01));
 					if(GameVariables.gold >= tmpTowerCosts)
 					{
 						GameVariables.guiInfoState = 8;
@@ -1199,9 +1200,9 @@ public class GuiScript01 : MonoBehaviour
 						GameVariables.guiState = 3;//got to save menu
 					}
 				}
-				else if(mouseOverGui == 9 )
+				else if(mouseOverGui == 9  && GameVariables.towerUnlocked02 == true)
 				{
-					int tmpTowerCosts = (int)(10-10*(float)(0.01 * GameVariables.buffValue01));
+					int tmpTowerCosts = (int)(100-100*(float)(0.01 * GameVariables.buffValue01));
 					if(GameVariables.gold >= tmpTowerCosts)
 					{
 						GameVariables.guiInfoState = 9;
@@ -1209,9 +1210,9 @@ public class GuiScript01 : MonoBehaviour
 						GameVariables.guiState = 3;//got to save menu
 					}
 				}
-				else if(mouseOverGui == 10 )
+				else if(mouseOverGui == 10  && GameVariables.towerUnlocked03 == true)
 				{
-					int tmpTowerCosts = (int)(10-10*(float)(0.01 * GameVariables.buffValue01));
+					int tmpTowerCosts = (int)(500-500*(float)(0.01 * GameVariables.buffValue01));
 					if(GameVariables.gold >= tmpTowerCosts)
 					{
 						GameVariables.guiInfoState = 10;
@@ -1298,7 +1299,7 @@ public class GuiScript01 : MonoBehaviour
 					if(GameVariables.goldUnlocked01 == false && GameVariables.gold >= 10)
 					{
 						GameVariables.goldUnlocked01 = true;
-						GameVariables.gold = GameVariables.gold + 10;
+						GameVariables.gold = GameVariables.gold - 10;
 					}
 				}
 				else if(mouseOverGui == 32)//Tower 2 unlocked (pistol)
@@ -1349,7 +1350,7 @@ public class GuiScript01 : MonoBehaviour
 					if(GameVariables.goldUnlocked02 == false && GameVariables.gold >= 20)
 					{
 						GameVariables.goldUnlocked02 = true;
-						GameVariables.gold = GameVariables.gold + 20;
+						GameVariables.gold = GameVariables.gold - 20;
 					}
 				}
 				else if(mouseOverGui == 38)//gold 3 (+15 more gold per enemy)
@@ -1357,7 +1358,7 @@ public class GuiScript01 : MonoBehaviour
 					if(GameVariables.goldUnlocked03 == false && GameVariables.gold >= 30)
 					{
 						GameVariables.goldUnlocked03 = true;
-						GameVariables.gold = GameVariables.gold + 30;
+						GameVariables.gold = GameVariables.gold - 30;
 					}
 				}
 				else if(mouseOverGui == 39)//Tower 4 unlocked (cannon)

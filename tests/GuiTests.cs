@@ -28,6 +28,12 @@ public class GuiTests : GameTest
     public void researchTakesTheGoldOnlyWhenThereIsEnough()
     {
         run("click 112 240");
+        GameVariables.gold = 80;
+        run("click 95 245");
+        run("click 195 295");
+        run("click 45 345");
+        Assert.True(GameVariables.goldUnlocked03);
+        Assert.Equal(20, GameVariables.gold);
         run("click 45 245");
         Assert.True(GameVariables.economyUnlocked01);
         Assert.Equal(10, GameVariables.gold);
@@ -74,6 +80,13 @@ public class GuiTests : GameTest
         Assert.Equal(0, GameVariables.guiState);
         Vector3 tmpPosition = tmpCamera.transform.position;
         Assert.Equal((6f, 6f, 4f), (tmpPosition.x, tmpPosition.y, tmpPosition.z));
+        run("click 60 27");
+        run("key escape");
+        Assert.False(GameVariables.isPaused);
+        run("click 60 27");
+        run("click 225 248");
+        run("key escape");
+        Assert.Equal(9, GameVariables.guiState);
     }
 
     [Fact]
