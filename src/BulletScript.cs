@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class BulletScript : MonoBehaviour
 {
-    private int counterDeath = 0;
+    private float counterDeath = 0;
     public void setDirection(Vector3 tmpDir)
     {
         transform.Translate(Vector3.up * 0.5f, Space.World);
@@ -12,8 +12,8 @@ public class BulletScript : MonoBehaviour
     {
         transform.Translate(Vector3.forward * Time.deltaTime * 15);
         // time to die
-        counterDeath++;
-        if (counterDeath >= 50)
+        counterDeath += Time.deltaTime;
+        if (counterDeath >= 1f)
         {
             Destroy(this.gameObject);
         }

@@ -79,7 +79,7 @@ public class SpiderScript : MonoBehaviour
 
     public bool isDead()
     {
-        if (life <= 1)
+        if (life <= 0)
         {
             return true;
         }
@@ -97,7 +97,7 @@ public class SpiderScript : MonoBehaviour
         transform.Translate(Vector3.forward * Time.deltaTime);
 
         dist = Vector3.Distance(transform.position, pointArray[currentNode]);
-        if (dist <= 0.04f)
+        if (dist <= 0.04f || dist <= Time.deltaTime)
         {
             transform.position = pointArray[currentNode];
             currentNode++;

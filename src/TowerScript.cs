@@ -130,7 +130,7 @@ public class TowerScript : MonoBehaviour
 
     public bool canUpdate01(int myGold)
     {
-        if (upgradeCost <= myGold)
+        if (getUpgradeCosts() <= myGold)
         {
             return true;
         }

@@ -13,6 +13,7 @@ public class GameTest
     {
         System.Console.SetOut(page);
         GameVariables.resetValues();
+        Time.deltaTime = 0.02f;
         Host.start();
     }
 

@@ -57,6 +57,33 @@ public class TowerTests : GameTest
     }
 
     [Fact]
+    public void otherTowersNeedTheirResearchAndTheirPrice()
+    {
+        run("click 32 240");
+        GameVariables.gold = 500;
+        run("click 72 240");
+        Assert.Equal(1, GameVariables.guiState);
+        GameVariables.towerUnlocked01 = true;
+        GameVariables.gold = 49;
+        run("click 72 240");
+        Assert.Equal(1, GameVariables.guiState);
+        GameVariables.gold = 50;
+        run("click 72 240");
+        Assert.Equal(2, GameVariables.buildNr);
+    }
+
+    [Fact]
+    public void bulletsLiveOneSecondAtAnyFrameRate()
+    {
+        Time.deltaTime = 0.04f;
+        new GameObject("Bullet").AddComponent<BulletScript>();
+        run("wait 0.9");
+        Assert.Equal(1, count("Bullet"));
+        run("wait 0.2");
+        Assert.Equal(0, count("Bullet"));
+    }
+
+    [Fact]
     public void selectedTowerIsUpgradedAndSold()
     {
         chooseArrowTower();
@@ -104,6 +131,7 @@ public class TowerTests : GameTest
         GameVariables.buffValue01 = 10;
         GameVariables.buffValue02 = 50;
         Assert.Equal(22, tmpTower.getUpgradeCosts());
+        Assert.True(tmpTower.canUpdate01(22));
         Assert.Equal(4.5f, tmpTower.getDamage());
         tmpTower.upgrade();
         tmpTower.upgrade();

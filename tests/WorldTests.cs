@@ -14,6 +14,8 @@ public class WorldTests : GameTest
         run("wait 1.5");
         SpiderScript tmpSpider = find<SpiderScript>("Spider");
         Assert.Equal(2, tmpSpider.life);
+        tmpSpider.takeDamage(1);
+        Assert.False(tmpSpider.isDead());
         float tmpX = tmpSpider.transform.position.x;
         run("wait 1");
         Assert.Equal(tmpX + 1f, tmpSpider.transform.position.x, 2);
@@ -23,6 +25,19 @@ public class WorldTests : GameTest
         Assert.Equal(2, GameVariables.gameLevel);
         run("wait 1");
         Assert.Equal(3, Engine.objects.FindLast(o => o.name == "Spider").GetComponent<SpiderScript>().life);
+    }
+
+    [Fact]
+    public void spidersTurnAtTheCornersAtALowFrameRate()
+    {
+        Time.deltaTime = 0.24f;
+        SpiderScript tmpSpider = new GameObject("Spider").AddComponent<SpiderScript>();
+        tmpSpider.setValues(2);
+        for (int i = 0; i < 60; i++)
+        {
+            tmpSpider.fakeUpdate();
+        }
+        Assert.Equal(5f, tmpSpider.transform.position.z, 2);
     }
 
     [Fact]
