@@ -98,9 +98,9 @@ public class GuiScript01 : MonoBehaviour
 				GameVariables.hideRange = true;
 				GameVariables.guiState = 0;
 				GameObject cameraIsIngame = GameObject.Find("/Main Camera");
-				MouseScript02 v = (MouseScript02)cameraIsIngame.GetComponent<MouseScript02>();
-				v.setPoisition(6, 6, 4);
-				v.setCamState(1);
+				MouseScript02 cameraScript = cameraIsIngame.GetComponent<MouseScript02>();
+				cameraScript.setPoisition(6, 6, 4);
+				cameraScript.setCamState(1);
 			}
 			if(GameVariables.guiState == 0)//Page0
 			{
